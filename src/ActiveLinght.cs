@@ -19,8 +19,7 @@ public class ActiveLinght : MonoBehaviour {
         if(other.gameObject.tag=="ActiveLinght")
         {
             GameObject.FindGameObjectWithTag("Sound").GetComponent<SoundCtr>().PlaySound(soundStates.light);
-            // The float overload of Random.Range is used here; the end can be included, in which
-            // case the index equals the length.
+            // The int overload leaves out the end, so the index is always below the length.
             index = Random.RandomRange(0, linght.Length);
             temp =Instantiate(linght[index], this.transform.position, Quaternion.identity) as GameObject;
             // The light is parented to this object so it moves along with it.
