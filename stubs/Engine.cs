@@ -3,7 +3,6 @@
 using System;
 using System.Collections.Generic;
 using System.Reflection;
-using System.Runtime.ExceptionServices;
 
 namespace UnityEngine
 {
@@ -181,7 +180,8 @@ namespace UnityEngine
             }
         }
 
-        // The engine finds its messages by name, private ones too.
+        // The engine finds its messages by name, private ones too. A script's exception is logged
+        // and the frame goes on, as in the engine.
         internal static void Send(Component c, string message, params object[] args)
         {
             MethodInfo method = c.GetType().GetMethod(message, BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
@@ -193,7 +193,7 @@ namespace UnityEngine
                 }
                 catch (TargetInvocationException e)
                 {
-                    ExceptionDispatchInfo.Capture(e.InnerException).Throw();
+                    Console.Error.WriteLine(e.InnerException);
                 }
             }
         }

@@ -1,3 +1,5 @@
+using System;
+using System.IO;
 using UnityEngine;
 using Xunit;
 
@@ -5,12 +7,33 @@ using Xunit;
 [assembly: CollectionBehavior(DisableTestParallelization = true)]
 
 /// <summary>
-/// Each test starts from an empty engine.
+/// Each test starts from an empty engine; what the game writes is kept.
 /// </summary>
 public abstract class EngineTest
 {
+    protected StringWriter output = new StringWriter();
+
     protected EngineTest()
     {
         Engine.Reset();
+        Console.SetOut(output);
+    }
+
+    /// <summary>
+    /// Gives the example's commands one by one and returns what they wrote.
+    /// </summary>
+    protected string Play(params string[] commands)
+    {
+        int from = output.GetStringBuilder().Length;
+        foreach (string command in commands)
+        {
+            Example.Command(command);
+        }
+        return output.ToString().Substring(from);
+    }
+
+    protected static GameObject Find(string name)
+    {
+        return GameObject.Find(name);
     }
 }
