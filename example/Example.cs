@@ -1,5 +1,5 @@
 // The start: does the Unity engine's part on its stand-in (stubs/). It loads InGame, then reads
-// commands from standard input, one a line: click NAME, touch NAME, wait N, show.
+// commands from standard input, one a line: click NAME, touch NAME, hit NAME, wait N, show.
 using System;
 using System.Globalization;
 using UnityEngine;
@@ -45,6 +45,11 @@ public static class Example
             {
                 Engine.Trigger(collider.gameObject, target);
             }
+            Engine.Step();
+        }
+        else if (words[0] == "hit" && target)
+        {
+            Engine.Collide(GameObject.FindGameObjectWithTag("Player"), target);
             Engine.Step();
         }
         else if (words[0] == "wait" && int.TryParse(name, out steps))

@@ -93,6 +93,7 @@ public static class Levels
         Make("Poin", "Poin", player, 0, 0).AddComponent<Collider2D>();
         Make("Head", "ActiveLinght", player, 0, 0.3f).AddComponent<Collider2D>();
 
+        Make("Ground", null, null, 0, -5).AddComponent<Collider2D>();
         GameObject play = Button("Play", null, 0, 0);
         GameObject score = Label("Score", null, 0, 4, "00");
         score.AddComponent<FontCtr>().abs = 8;

@@ -103,6 +103,14 @@ public class PlayerControl : MonoBehaviour {
             }
         }
     }
+    void OnCollisionEnter2D(Collision2D other)
+    {
+        // Meeting something solid ends the run, once.
+        if (!isDie)
+        {
+            SetDie();
+        }
+    }
     public void SaveDiamons()
     {
         // The run's gems are added to the stored total, for example 12 stored plus 3 collected

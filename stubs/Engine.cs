@@ -165,6 +165,17 @@ namespace UnityEngine
         // A trigger contact: OnTriggerEnter2D to the scripts of each, with the other's collider.
         public static void Trigger(GameObject a, GameObject b)
         {
+            Contact(a, b, false);
+        }
+
+        // A collision contact: OnCollisionEnter2D to the scripts of each.
+        public static void Collide(GameObject a, GameObject b)
+        {
+            Contact(a, b, true);
+        }
+
+        static void Contact(GameObject a, GameObject b, bool solid)
+        {
             Collider2D ca = a.GetComponent<Collider2D>(), cb = b.GetComponent<Collider2D>();
             if (!ca || !cb || !ca.enabled || !cb.enabled)
             {
@@ -172,11 +183,11 @@ namespace UnityEngine
             }
             foreach (Component c in a.components.ToArray())
             {
-                Send(c, "OnTriggerEnter2D", cb);
+                Send(c, solid ? "OnCollisionEnter2D" : "OnTriggerEnter2D", solid ? new Collision2D() : cb);
             }
             foreach (Component c in b.components.ToArray())
             {
-                Send(c, "OnTriggerEnter2D", ca);
+                Send(c, solid ? "OnCollisionEnter2D" : "OnTriggerEnter2D", solid ? new Collision2D() : ca);
             }
         }
 

@@ -111,6 +111,10 @@ namespace UnityEngine
         public string text;
     }
 
+    public class Collision2D
+    {
+    }
+
     [AttributeUsage(AttributeTargets.Field)]
     public sealed class SerializeField : Attribute
     {

@@ -150,13 +150,31 @@ public class GameTests : EngineTest
     }
 
     [Fact]
+    public void HittingTheGroundEndsTheRunOnceAndAfterASecondTheGameIsOver()
+    {
+        PlayerPrefs.SetInt("BestScore", 1);
+        PlayerPrefs.SetInt("Diamons1", 4);
+        Example.Start(720, 1280);
+        Play("click Play", "touch End", "wait 62", "touch Diamon", "touch Spot", "touch Spot");
+        string sounds = Play("hit Ground", "wait 30", "hit Ground");
+        Assert.Single(Regex.Matches(sounds, "sound lose"));
+        Assert.Equal(0, Find("LineStart").GetComponent<LineStart>().speed);
+        Assert.Null(Find("GameOver"));
+        Play("wait 32");
+        Assert.Equal("GAME OVER", Find("TapToJump").guiText.text);
+        Assert.Equal("02", Find("BestScore").guiText.text);
+        Assert.Equal(5, PlayerPrefs.GetInt("Diamons1"));
+        Assert.True(Find("GameOver").transform.position.x < 10);
+        Assert.False(Find("Play").GetComponent<BoxCollider2D>().enabled);
+        Assert.DoesNotContain("sound jump", Play("click Play"));
+    }
+
+    [Fact]
     public void ReplayLoadsInGameAgainKeepingTheSoundAndTheBest()
     {
         Example.Start(720, 1280);
         GameObject sound = Find("Sound");
-        Play("click Play", "touch Spot");
-        Find("Player").GetComponent<PlayerControl>().SetDie();
-        Play("wait 62", "click Replay");
+        Play("click Play", "touch Spot", "hit Ground", "wait 62", "click Replay");
         Assert.Equal("InGame", Application.loadedLevelName);
         Assert.Same(sound, Assert.Single(GameObject.FindGameObjectsWithTag("Sound")));
         Assert.Equal(PlayerPrefs.GetInt("BestScore").ToString("00"), Find("BestScore").guiText.text);
