@@ -121,9 +121,8 @@ public class GameManager : MonoBehaviour {
         }
         else
         {
-            // On the first game over no best exists yet, so 0 is stored and this run's score is
-            // not counted.
-            _bestScore = 0;
+            // On the first game over no best exists yet, so this run's score is the best.
+            _bestScore = PlayerPrefs.GetInt("Score");
             PlayerPrefs.SetInt("BestScore", _bestScore);
             PlayerPrefs.Save();  
         }

@@ -17,9 +17,8 @@ public class LineManager : MonoBehaviour {
 	}
     public void RespawnLine(Vector2 pos)
     {
-        // The upper bound of the int Random.Range is excluded, so this gives only 1 or 2; line3 is
-        // never spawned.
-        index = Random.Range(1,3);
+        // The upper bound of the int Random.Range is excluded, so this gives 1, 2 or 3.
+        index = Random.Range(1,4);
         if(index==1)
         {
             Instantiate(Line1, pos, Quaternion.identity);
@@ -36,9 +35,8 @@ public class LineManager : MonoBehaviour {
     }
     void SetScale()
     {
-        // Random.Range(0, 1) always returns 0, so stick1 and stick2 are always set to an upright
-        // scale.
-        dir = Random.Range(0, 1);
+        // 0 or 1: stick1 and stick2 are set upright or flipped.
+        dir = Random.Range(0, 2);
         if(index==1)
         {
             if (dir == 1)

@@ -8,11 +8,10 @@ public class OpacChoseCircle : MonoBehaviour {
     float opac = 1;
     void Start()
     {
-        // This reads "Diamons", a different key from the "Diamons1" that the shop and player
-        // write.
-        if(PlayerPrefs.HasKey("Diamons"))
+        // The gem count is kept under "Diamons1" by the shop and the player.
+        if(PlayerPrefs.HasKey("Diamons1"))
         {
-            score = PlayerPrefs.GetInt("Diamons");
+            score = PlayerPrefs.GetInt("Diamons1");
         }
         // Counts up to 9 get a leading zero, so 7 shows as "07".
         if (score <= 9)

@@ -23,8 +23,8 @@ public class RandomDiamon : MonoBehaviour {
 	}
     public void Instant()
     {
-        // The int upper bound is excluded, so the last prefab in diamon is never chosen.
-        index = Random.Range(0, diamon.Length-1);
+        // The int upper bound is excluded, so any prefab in diamon can be chosen.
+        index = Random.Range(0, diamon.Length);
         _diamon = (GameObject)Instantiate(diamon[index], this.transform.position, Quaternion.identity);
         _diamon.transform.SetParent(this.gameObject.transform);
         // Resetting the local scale cancels out the parent's scale.

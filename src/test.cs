@@ -2,7 +2,7 @@ using UnityEngine;
 using System.IO;
 
 public class Test : MonoBehaviour {
-	public int[,] Matran = new int[5,4];
+	public int[,] Matran = new int[Data._linkMatrixChallenges.Split('/').Length,4];
 	
 	public string pathMatrix;
 	public FileInfo source;
@@ -17,8 +17,8 @@ public class Test : MonoBehaviour {
 	}
 
 	public void ReadMatrix() {
-		// Entries are split by '/' and fields by '*'. Matran is 5x4, so more than five entries,
-		// fewer than four fields or a non-number throws.
+		// Entries are split by '/' and fields by '*'. Matran has a row for each entry, so fewer
+		// than four fields or a non-number throws.
 		string[] entries = Data._linkMatrixChallenges.Split ('/'); 
 		dataPairs = new string[entries.Length][];
 		int j = 0;

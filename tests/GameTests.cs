@@ -1,4 +1,6 @@
 using System;
+using System.Collections.Generic;
+using System.Linq;
 using System.Text.RegularExpressions;
 using UnityEngine;
 using UnityEngine.UI;
@@ -100,6 +102,27 @@ public class GameTests : EngineTest
     }
 
     [Fact]
+    public void SpawnsReachEveryLineBothFlipsOfEachStickAndEveryGem()
+    {
+        Example.Start(720, 1280);
+        Play("click Play", "touch End");
+        LineManager lines = Find("LineManager").GetComponent<LineManager>();
+        RandomDiamon gemSpot = Find("GemSpot").GetComponent<RandomDiamon>();
+        HashSet<string> seen = new HashSet<string>();
+        for (int i = 0; i < 150; i++)
+        {
+            lines.RespawnLine(new Vector2(0, 0));
+            StickCtr[] sticks = (StickCtr[])UnityEngine.Object.FindObjectsOfType(typeof(StickCtr));
+            GameObject line = sticks[sticks.Length - 1].gameObject;
+            seen.Add(line.name + " " + line.transform.FindChild("Stick").localScale.y);
+            gemSpot.Instant();
+            seen.Add(gemSpot._diamon.GetComponentInChildren<SpriteRenderer>().sprite.name);
+        }
+        Assert.Equal(new[] { "Line1(Clone) -1", "Line1(Clone) 1", "Line2(Clone) -1", "Line2(Clone) 1", "Line3(Clone) -1", "Line3(Clone) 1", "gem0", "gem1", "gem2" },
+            seen.OrderBy(s => s, StringComparer.Ordinal));
+    }
+
+    [Fact]
     public void LightingABulbScoresAndEveryFifteenPointsTheColoursChange()
     {
         Example.Start(720, 1280);
@@ -177,7 +200,7 @@ public class GameTests : EngineTest
         Play("click Play", "touch Spot", "hit Ground", "wait 62", "click Replay");
         Assert.Equal("InGame", Application.loadedLevelName);
         Assert.Same(sound, Assert.Single(GameObject.FindGameObjectsWithTag("Sound")));
-        Assert.Equal(PlayerPrefs.GetInt("BestScore").ToString("00"), Find("BestScore").guiText.text);
+        Assert.Equal("01", Find("BestScore").guiText.text);
         Assert.NotNull(Find("TapToJump"));
     }
 
@@ -185,9 +208,12 @@ public class GameTests : EngineTest
     public void TheChallengesLevelOpensFromTheMenuAndGoesBack()
     {
         Example.Start(720, 1280);
-        Play("click challenges");
+        string printed = Play("click challenges");
         Assert.Equal("Challenges", Application.loadedLevelName);
-        Assert.Equal(1, Find("Test").GetComponent<Test>().Matran[0, 0]);
+        Test test = Find("Test").GetComponent<Test>();
+        Assert.Equal(1, test.Matran[0, 0]);
+        Assert.Equal(new[] { 0, 0, 0, 20 }, new[] { test.Matran[7, 0], test.Matran[7, 1], test.Matran[7, 2], test.Matran[7, 3] });
+        Assert.Contains("Collect 5 gems", printed);
         Play("click Back");
         Assert.Equal("InGame", Application.loadedLevelName);
     }
@@ -197,7 +223,10 @@ public class GameTests : EngineTest
     {
         PlayerPrefs.SetInt("Diamons1", 5);
         Example.Start(720, 1280);
-        Play("click ChangeCircle", "click Dia3");
+        Play("click ChangeCircle", "wait 10");
+        Assert.Equal("05", Find("Gems").GetComponent<Text>().text);
+        Assert.InRange(Find("GemIcon").GetComponent<Image>().color.a, 0.85f, 0.95f);
+        Play("click Dia3");
         Assert.Equal("InGame", Application.loadedLevelName);
         Assert.Equal(2, PlayerPrefs.GetInt("Diamons1"));
         Assert.Equal(3, PlayerPrefs.GetInt("Circle"));
