@@ -139,6 +139,7 @@ public class GameTests : EngineTest
         Assert.Equal("15", Find("Score").guiText.text);
         Assert.Equal(new Color(1, 0, 0, 1), Find("Score").guiText.color);
         Assert.Equal("bg1", Find("BackGround").renderer.material.name);
+        Assert.Equal("score0", Find("GameManager").GetComponent<GameManager>()._material.name);
     }
 
     [Fact]
@@ -182,6 +183,8 @@ public class GameTests : EngineTest
         string sounds = Play("hit Ground", "wait 30", "hit Ground");
         Assert.Single(Regex.Matches(sounds, "sound lose"));
         Assert.Equal(0, Find("LineStart").GetComponent<LineStart>().speed);
+        Assert.Equal(0, Find("Bulb").GetComponent<LinghtCtr>().speed);
+        Assert.True(Find("Circle").renderer.material.color.a < 1);
         Assert.Null(Find("GameOver"));
         Play("wait 32");
         Assert.Equal("GAME OVER", Find("TapToJump").guiText.text);
@@ -201,7 +204,8 @@ public class GameTests : EngineTest
         Assert.Equal("InGame", Application.loadedLevelName);
         Assert.Same(sound, Assert.Single(GameObject.FindGameObjectsWithTag("Sound")));
         Assert.Equal("01", Find("BestScore").guiText.text);
-        Assert.NotNull(Find("TapToJump"));
+        Play("click Play", "hit Ground", "wait 62");
+        Assert.Equal("01", Find("BestScore").guiText.text);
     }
 
     [Fact]
