@@ -181,13 +181,15 @@ namespace UnityEngine
             {
                 return;
             }
-            foreach (Component c in a.components.ToArray())
+            Deliver(a, cb, solid);
+            Deliver(b, ca, solid);
+        }
+
+        static void Deliver(GameObject to, Collider2D other, bool solid)
+        {
+            foreach (Component c in to.components.ToArray())
             {
-                Send(c, solid ? "OnCollisionEnter2D" : "OnTriggerEnter2D", solid ? new Collision2D() : cb);
-            }
-            foreach (Component c in b.components.ToArray())
-            {
-                Send(c, solid ? "OnCollisionEnter2D" : "OnTriggerEnter2D", solid ? new Collision2D() : ca);
+                Send(c, solid ? "OnCollisionEnter2D" : "OnTriggerEnter2D", solid ? new Collision2D() : other);
             }
         }
 

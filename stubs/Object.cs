@@ -26,12 +26,9 @@ namespace UnityEngine
             copy.name = original.name + "(Clone)";
             copy.transform.position = position;
             copy.prefab = false;
-            if (copy.activeSelf)
+            foreach (MonoBehaviour m in copy.GetComponentsInChildren<MonoBehaviour>())
             {
-                foreach (MonoBehaviour m in copy.GetComponentsInChildren<MonoBehaviour>())
-                {
-                    Engine.Send(m, "Awake");
-                }
+                Engine.Send(m, "Awake");
             }
             return copy;
         }
