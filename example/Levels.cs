@@ -192,7 +192,7 @@ public static class Levels
         {
             GameObject dia = Make("Dia" + k, null, null, k % 4 * 1.5f - 2.25f, 1 - k / 4 * 2);
             BuyCircleByCoin buy = dia.AddComponent<BuyCircleByCoin>();
-            buy.needCoin = k;
+            buy.needCoin = k * 2;
             buy.level = k;
             buy.Active = Make("Active", null, dia, 0, 0);
             buy.Deactive = Make("DeActive", null, dia, 0, 0);

@@ -119,9 +119,8 @@ public class BuyCircleByCoin : MonoBehaviour
     void SaveData()
     {
         content = Data.ReadData(Data._LinkShopDiamons);
-        // The slot marked as owned is the price itself, so every price must be below the list
-        // length of 8.
-        content[needCoin / 1] = 1;
+        // The slot marked as owned is the skin's level, the one HasActive shows as "Dia" plus i.
+        content[level] = 1;
         Data.SaveData(Data._LinkShopDiamons, content);
     }
     void SaveDiamon(int _Diamons)

@@ -39,8 +39,8 @@ public class VolumeCtr : MonoBehaviour {
 		case "volume":
 			Enable.SetActive (false);
 			Disable.SetActive (true);
-			// The click plays before muting so it is still heard.
-			GameObject.FindGameObjectWithTag("Sound").GetComponent<SoundCtr>().PlaySound(soundStates.click);
+			// The click plays on a source of its own, so muting the sound object does not cut it.
+			AudioSource.PlayClipAtPoint(GameObject.FindGameObjectWithTag("Sound").GetComponent<SoundCtr>()._click, Camera.main.transform.position);
 			GameObject.FindGameObjectWithTag("Sound").GetComponent<SoundCtr>().Disable();
 			break;
 			case "UnVolume":

@@ -7,6 +7,15 @@ namespace UnityEngine
     public class Camera : Behaviour
     {
         public Rect rect = new Rect(0, 0, 1, 1);
+
+        public static Camera main
+        {
+            get
+            {
+                GameObject camera = GameObject.FindGameObjectWithTag("MainCamera");
+                return camera ? camera.GetComponent<Camera>() : null;
+            }
+        }
     }
 
     public class Renderer : Component
@@ -81,6 +90,12 @@ namespace UnityEngine
         public void PlayOneShot(AudioClip clip)
         {
             Console.WriteLine("sound " + clip.name + " at volume " + volume);
+        }
+
+        // A source of its own at full volume, apart from any other source.
+        public static void PlayClipAtPoint(AudioClip clip, Vector3 position)
+        {
+            new AudioSource().PlayOneShot(clip);
         }
     }
 }

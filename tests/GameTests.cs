@@ -225,21 +225,21 @@ public class GameTests : EngineTest
     [Fact]
     public void TheSkinShopSellsForGemsSelectsOwnedSkinsAndSendsThePoorToTheShop()
     {
-        PlayerPrefs.SetInt("Diamons1", 5);
+        PlayerPrefs.SetInt("Diamons1", 10);
         Example.Start(720, 1280);
         Play("click ChangeCircle", "wait 10");
-        Assert.Equal("05", Find("Gems").GetComponent<Text>().text);
+        Assert.Equal("10", Find("Gems").GetComponent<Text>().text);
         Assert.InRange(Find("GemIcon").GetComponent<Image>().color.a, 0.85f, 0.95f);
-        Play("click Dia3");
+        Play("click Dia4");
         Assert.Equal("InGame", Application.loadedLevelName);
         Assert.Equal(2, PlayerPrefs.GetInt("Diamons1"));
-        Assert.Equal(3, PlayerPrefs.GetInt("Circle"));
-        Assert.Equal("0*0*0*1*0*0*0*0", PlayerPrefs.GetString(Data._LinkShopDiamons));
+        Assert.Equal(4, PlayerPrefs.GetInt("Circle"));
+        Assert.Equal("0*0*0*0*1*0*0*0", PlayerPrefs.GetString(Data._LinkShopDiamons));
         Play("click ChangeCircle");
-        Assert.True(Find("Dia3").transform.FindChild("Active").gameObject.activeSelf);
-        Assert.False(Find("Dia3").transform.FindChild("DeActive").gameObject.activeSelf);
-        Play("click Dia0", "click ChangeCircle", "click Dia3");
-        Assert.Equal(3, PlayerPrefs.GetInt("Circle"));
+        Assert.True(Find("Dia4").transform.FindChild("Active").gameObject.activeSelf);
+        Assert.False(Find("Dia4").transform.FindChild("DeActive").gameObject.activeSelf);
+        Play("click Dia0", "click ChangeCircle", "click Dia4");
+        Assert.Equal(4, PlayerPrefs.GetInt("Circle"));
         Assert.Equal(2, PlayerPrefs.GetInt("Diamons1"));
         Play("click ChangeCircle", "click Dia5");
         Assert.Equal("Shop", Application.loadedLevelName);
@@ -265,7 +265,7 @@ public class GameTests : EngineTest
         Assert.NotNull(Find("UnVolume"));
         Play("click UnVolume");
         Assert.Equal(100, sound.GetComponent<AudioSource>().volume);
-        Assert.Contains("sound click at volume 100", Play("click volume"));
+        Assert.Contains("sound click at volume 1", Play("click volume"));
         Assert.Equal(0, sound.GetComponent<AudioSource>().volume);
         Assert.Equal(0, PlayerPrefs.GetInt("Volume"));
         Assert.Contains("sound button at volume 1", Play("click ChangeCircle", "click Back"));
