@@ -265,7 +265,7 @@ public class GameTests : EngineTest
         Assert.NotNull(Find("UnVolume"));
         Play("click UnVolume");
         Assert.Equal(100, sound.GetComponent<AudioSource>().volume);
-        Assert.Contains("sound click at volume 1", Play("click volume"));
+        Assert.Contains("sound click at volume 1" + Environment.NewLine, Play("click volume"));
         Assert.Equal(0, sound.GetComponent<AudioSource>().volume);
         Assert.Equal(0, PlayerPrefs.GetInt("Volume"));
         Assert.Contains("sound button at volume 1", Play("click ChangeCircle", "click Back"));
