@@ -39,19 +39,19 @@ public class Data
         string data = ReadWriteFileText.GetStringFromPrefab(link);
         // A stored empty string returns eight zeros; otherwise the length follows the stored field
         // count.
-        int[] abc = new int[8];
+        int[] values = new int[8];
         if ((data != String.Empty))
         {
-            string[] del = data.Split('*');
-            abc = new int[del.Length];
-            for (int i = 0; i < del.Length; i++)
+            string[] fields = data.Split('*');
+            values = new int[fields.Length];
+            for (int i = 0; i < fields.Length; i++)
             {
                 // A field that is not an integer makes Int32.Parse throw.
-                abc[i] = Int32.Parse(del[i]);
+                values[i] = Int32.Parse(fields[i]);
             }
-            return abc;
+            return values;
         }
-        return abc;
+        return values;
     }
 
     /// <summary>

@@ -1,7 +1,7 @@
 using UnityEngine;
 
 public class DiamonCtr : MonoBehaviour {
-    ParticleSystem myPraticle;
+    ParticleSystem myParticle;
     public GameObject effect;
     public bool setDestr;
     public bool hasPlayed;
@@ -9,9 +9,9 @@ public class DiamonCtr : MonoBehaviour {
 	// Use this for initialization
 	void Start () 
     {
-        myPraticle = GetComponent<ParticleSystem>();
-        myPraticle.Stop();
-        myPraticle.Clear();
+        myParticle = GetComponent<ParticleSystem>();
+        myParticle.Stop();
+        myParticle.Clear();
 	}
 	
 	// Update is called once per frame
@@ -20,15 +20,15 @@ public class DiamonCtr : MonoBehaviour {
 	}
     public void SetContact()
     {
-        PlayPratical();
+        PlayParticle();
     }
-    void PlayPratical()
+    void PlayParticle()
     {
         // The flag makes sure the particles and the effect play only once per gem, even on repeat
         // contacts.
         if(!hasPlayed)
         {
-            myPraticle.Play();
+            myParticle.Play();
             Effect();
             hasPlayed = true;
         }

@@ -4,23 +4,23 @@ public class OpacChoseCircle : MonoBehaviour {
     public GameObject img;
     public GameObject txt;
     private bool isOpac;
-    private int score;
+    private int numberDiamons;
     float opac = 1;
     void Start()
     {
         // The gem count is kept under "Diamons1" by the shop and the player.
         if(PlayerPrefs.HasKey("Diamons1"))
         {
-            score = PlayerPrefs.GetInt("Diamons1");
+            numberDiamons = PlayerPrefs.GetInt("Diamons1");
         }
         // Counts up to 9 get a leading zero, so 7 shows as "07".
-        if (score <= 9)
+        if (numberDiamons <= 9)
         {
-            txt.GetComponent<Text>().text = "0" + score.ToString();
+            txt.GetComponent<Text>().text = "0" + numberDiamons.ToString();
         }
-        else if (score >= 10)
+        else if (numberDiamons >= 10)
         {
-            txt.GetComponent<Text>().text = score.ToString();
+            txt.GetComponent<Text>().text = numberDiamons.ToString();
         }
        
     }

@@ -117,8 +117,8 @@ public class PlayerControl : MonoBehaviour {
         // gives 15.
         if (PlayerPrefs.HasKey("Diamons1"))
         {
-            int score = PlayerPrefs.GetInt("Diamons1");
-            PlayerPrefs.SetInt("Diamons1", score + diamons);
+            int savedDiamons = PlayerPrefs.GetInt("Diamons1");
+            PlayerPrefs.SetInt("Diamons1", savedDiamons + diamons);
             PlayerPrefs.Save();
         }
         else

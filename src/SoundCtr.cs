@@ -36,8 +36,8 @@ public class SoundCtr : MonoBehaviour {
 	/// <summary>
 	/// A value outside the listed states plays nothing.
 	/// </summary>
-	public void PlaySound(soundStates _sound){
-		switch(_sound){
+	public void PlaySound(soundStates _state){
+		switch(_state){
 		case soundStates.click:
 			audio.PlayOneShot(_click);
 			break;

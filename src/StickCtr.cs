@@ -16,8 +16,8 @@ public class StickCtr : MonoBehaviour {
 		if (Time.time - lasttime >= 1) {
 			// The result includes this object's own transform, so 3 or fewer means at most two
 			// descendants remain.
-			Transform[] childred=gameObject.GetComponentsInChildren<Transform>();
-			if(childred.Length<=3)
+			Transform[] children=gameObject.GetComponentsInChildren<Transform>();
+			if(children.Length<=3)
 				Destroy(gameObject);
 			lasttime =  Time.time;
 		}

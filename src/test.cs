@@ -36,8 +36,8 @@ public class Test : MonoBehaviour {
 	public void ReadContent() {
 		TextAsset informationData = (TextAsset) Resources.Load("Content", typeof(TextAsset));
 		// This needs a Resources asset named "Content" containing at least one '.'.
-		string[] strCount = informationData.text.Split('.');
-		print(strCount[1]);
+		string[] sentences = informationData.text.Split('.');
+		print(sentences[1]);
 	}
 	
 	// Update is called once per frame
