@@ -11,7 +11,7 @@ public class ControllingCameraAspec : MonoBehaviour
         // 0.5625 is 9:16 portrait. A 720x1440 screen gives 0.5 / 0.5625 ≈ 0.889, so the view is
         // letterboxed at 88.9% height with a 5.6% band at top and bottom.
         float targetaspect = 0.5625f;
-        float windowaspect = (float)Screen.width / (float)Screen.height;
+        float windowaspect = (float)Screen.width / Screen.height;
         float scaleheight = windowaspect / targetaspect;
         Camera thisCamera = GetComponent<Camera>();
         if (scaleheight < 1.0f)

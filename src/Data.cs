@@ -40,7 +40,7 @@ public class Data
         // A stored empty string returns eight zeros; otherwise the length follows the stored field
         // count.
         int[] values = new int[8];
-        if ((data != String.Empty))
+        if (data != String.Empty)
         {
             string[] fields = data.Split('*');
             values = new int[fields.Length];

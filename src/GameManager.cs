@@ -76,7 +76,7 @@ public class GameManager : MonoBehaviour {
         }
         // Every 15 points the background, material and score colour change; index goes 0 to 3 and
         // then wraps, so material and color need at least 4 entries.
-        if((_score % 15==0 && _score !=0))
+        if(_score % 15==0 && _score !=0)
         {
             GameObject.FindGameObjectWithTag("BackGround").GetComponent<RandomBG>().ChangeBG();
             _material = material[index];
@@ -96,7 +96,7 @@ public class GameManager : MonoBehaviour {
         score.SetActive(false);
         gameOver.SetActive(true);
         StartScreen.SetActive(true);
-        taptojump.GetComponent<GUIText>().guiText.text = "GAME OVER";
+        taptojump.GetComponent<GUIText>().text = "GAME OVER";
         // The play button collider is switched off on the game-over screen.
         buttonPlay.GetComponent<BoxCollider2D>().enabled=false;
         ShowBestScore();

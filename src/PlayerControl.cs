@@ -16,7 +16,7 @@ public class PlayerControl : MonoBehaviour {
     int diamons;
 	// Use this for initialization
 	void Start () {
-        // force is set here but is never used in the code shown.
+        // force is set here, but nothing reads it.
         force = 7;
 	}
 	

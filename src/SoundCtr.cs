@@ -76,9 +76,7 @@ public class SoundCtr : MonoBehaviour {
 	/// </summary>
 	void LoadVolume(){
 		if(PlayerPrefs.HasKey ("Volume")){
-		int x;
-		x = PlayerPrefs.GetInt ("Volume");
-		if (x>0)
+		if (PlayerPrefs.GetInt ("Volume")>0)
 			audio.volume = 100;
 		else
 			audio.volume = 0;
